@@ -1,0 +1,9 @@
+namespace Solredex.CC.MainModel
+{
+    public class FriedCarte
+    {
+        public int AccountID { get; set; }
+
+        public string UserAccount { get; set; }
+    }
+}

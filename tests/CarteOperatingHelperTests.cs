@@ -1,0 +1,51 @@
+using System.Collections.Generic;
+using Solredex.CC.AppStaticHelper;
+using Solredex.CC.CarteHelper;
+using Solredex.CC.MainModel;
+using Xunit;
+
+namespace Solredex.CC.Tests
+{
+    public class CarteOperatingHelperTests
+    {
+        public CarteOperatingHelperTests()
+        {
+            AppStaticData.CurrentCarteList = new Dictionary<int, List<FriedCarte>>
+            {
+                { 1, new List<FriedCarte> { Card(1, "anna"), Card(2, "ben") } },
+                { 2, new List<FriedCarte> { Card(2, "bob"), Card(3, "ben"), Card(4, "cara") } }
+            };
+        }
+
+        private static FriedCarte Card(int id, string account)
+        {
+            return new FriedCarte { AccountID = id, UserAccount = account };
+        }
+
+        [Fact]
+        public void SearchByAccountIDTakesFirstGroupsMatch()
+        {
+            Assert.Equal("ben", CarteOperatingHelper.SearchCarte(2).UserAccount);
+            Assert.Equal("cara", CarteOperatingHelper.SearchCarte(4).UserAccount);
+            Assert.Null(CarteOperatingHelper.SearchCarte(9));
+        }
+
+        [Fact]
+        public void SearchByUserAccountTakesFirstGroupsMatch()
+        {
+            Assert.Equal(2, CarteOperatingHelper.SearchCarte("ben").AccountID);
+            Assert.Equal(4, CarteOperatingHelper.SearchCarte("cara").AccountID);
+            Assert.Null(CarteOperatingHelper.SearchCarte("dan"));
+        }
+
+        [Fact]
+        public void SearchInGroupLooksInThatGroupOnly()
+        {
+            AppStaticData.CurrentCarteList[3] = null;
+            Assert.Equal(3, CarteOperatingHelper.SearchCarte(2, "ben").AccountID);
+            Assert.Null(CarteOperatingHelper.SearchCarte(1, "cara"));
+            Assert.Null(CarteOperatingHelper.SearchCarte(5, "anna"));
+            Assert.Null(CarteOperatingHelper.SearchCarte(3, "anna"));
+        }
+    }
+}
