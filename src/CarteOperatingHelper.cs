@@ -24,9 +24,7 @@ namespace Solredex.CC.CarteHelper
                 {
                     Credentials = CredentialCache.DefaultCredentials
                 };
-                // The download runs in the background and this call returns before the file is
-                // written, so a failed download never reaches the catch below.
-                web.DownloadFileAsync(new Uri(url), path + "\\" + name); 
+                web.DownloadFile(new Uri(url), System.IO.Path.Combine(path, name)); 
             }
             catch (Exception)
             {
