@@ -1,7 +1,9 @@
 using System.Collections.Generic;
+using System.IO;
 using Solredex.CC.AppStaticHelper;
 using Solredex.CC.CarteHelper;
 using Solredex.CC.MainModel;
+using Solredex.CC.Stubs;
 using Xunit;
 
 namespace Solredex.CC.Tests
@@ -46,6 +48,19 @@ namespace Solredex.CC.Tests
             Assert.Null(CarteOperatingHelper.SearchCarte(1, "cara"));
             Assert.Null(CarteOperatingHelper.SearchCarte(5, "anna"));
             Assert.Null(CarteOperatingHelper.SearchCarte(3, "anna"));
+        }
+
+        [Fact]
+        public void DownloadSavesTheServersImageAndNothingForAMissingOne()
+        {
+            string images = Directory.CreateTempSubdirectory().FullName;
+            string save = Path.Combine(images, "cards");
+            File.WriteAllBytes(Path.Combine(images, "1001.jpg"), new byte[] { 1, 2, 3 });
+            CarteImageServer.Start(images, 8083);
+            CarteOperatingHelper.DownloadCarteImage(save, "1001");
+            CarteOperatingHelper.DownloadCarteImage(save, "1002");
+            Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Path.Combine(save, "1001.jpg")));
+            Assert.False(File.Exists(Path.Combine(save, "1002.jpg")));
         }
     }
 }
