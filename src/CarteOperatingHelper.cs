@@ -46,7 +46,7 @@ namespace Solredex.CC.CarteHelper
                     var cs = c.Value;
                     // Groups are searched in enumeration order, and the first group holding a
                     // match wins.
-                    carte = cs.FirstOrDefault(t => t.AccountID == AccuntID);
+                    carte = cs?.FirstOrDefault(t => t.AccountID == AccuntID);
                     if (carte != null)
                         break;
                 }
@@ -67,7 +67,7 @@ namespace Solredex.CC.CarteHelper
                 foreach (var c in AppStaticData.CurrentCarteList)
                 {
                     var cs = c.Value;
-                    carte = cs.FirstOrDefault(t => t.UserAccount == UserAccunt);
+                    carte = cs?.FirstOrDefault(t => t.UserAccount == UserAccunt);
                     if (carte != null)
                         break;
                 }

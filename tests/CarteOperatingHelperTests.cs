@@ -14,6 +14,7 @@ namespace Solredex.CC.Tests
         {
             AppStaticData.CurrentCarteList = new Dictionary<int, List<FriedCarte>>
             {
+                { 0, null },
                 { 1, new List<FriedCarte> { Card(1, "anna"), Card(2, "ben") } },
                 { 2, new List<FriedCarte> { Card(2, "bob"), Card(3, "ben"), Card(4, "cara") } }
             };
@@ -43,11 +44,10 @@ namespace Solredex.CC.Tests
         [Fact]
         public void SearchInGroupLooksInThatGroupOnly()
         {
-            AppStaticData.CurrentCarteList[3] = null;
             Assert.Equal(3, CarteOperatingHelper.SearchCarte(2, "ben").AccountID);
             Assert.Null(CarteOperatingHelper.SearchCarte(1, "cara"));
             Assert.Null(CarteOperatingHelper.SearchCarte(5, "anna"));
-            Assert.Null(CarteOperatingHelper.SearchCarte(3, "anna"));
+            Assert.Null(CarteOperatingHelper.SearchCarte(0, "anna"));
         }
 
         [Fact]
