@@ -36,7 +36,7 @@ namespace Solredex.CC.CarteHelper
         /// <summary>
         /// Returns null when no card matches or the lookup throws.
         /// </summary>
-        public static FriedCarte SearchCarte(int AccuntID)
+        public static FriedCarte SearchCarte(int AccountID)
         {
             FriedCarte carte = null;
             try
@@ -46,7 +46,7 @@ namespace Solredex.CC.CarteHelper
                     var cs = c.Value;
                     // Groups are searched in enumeration order, and the first group holding a
                     // match wins.
-                    carte = cs?.FirstOrDefault(t => t.AccountID == AccuntID);
+                    carte = cs?.FirstOrDefault(t => t.AccountID == AccountID);
                     if (carte != null)
                         break;
                 }
@@ -59,7 +59,7 @@ namespace Solredex.CC.CarteHelper
         }
 
 
-        public static FriedCarte SearchCarte(string UserAccunt)
+        public static FriedCarte SearchCarte(string UserAccount)
         {
             FriedCarte carte = null;
             try
@@ -67,7 +67,7 @@ namespace Solredex.CC.CarteHelper
                 foreach (var c in AppStaticData.CurrentCarteList)
                 {
                     var cs = c.Value;
-                    carte = cs?.FirstOrDefault(t => t.UserAccount == UserAccunt);
+                    carte = cs?.FirstOrDefault(t => t.UserAccount == UserAccount);
                     if (carte != null)
                         break;
                 }
@@ -81,7 +81,7 @@ namespace Solredex.CC.CarteHelper
 
 
 
-        public static FriedCarte SearchCarte(int? GroupID, string UserAccunt)
+        public static FriedCarte SearchCarte(int? GroupID, string UserAccount)
         {
             FriedCarte carte = null;
             try
@@ -91,7 +91,7 @@ namespace Solredex.CC.CarteHelper
                 // A group may hold a null list, which is treated as having no match.
                 if (groupCarte.Value != null)
                 {
-                    carte = groupCarte.Value.FirstOrDefault(t => t.UserAccount == UserAccunt);
+                    carte = groupCarte.Value.FirstOrDefault(t => t.UserAccount == UserAccount);
                 }
             }
             catch (Exception)
